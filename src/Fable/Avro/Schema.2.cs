@@ -580,4 +580,80 @@ namespace Fable.Avro
         }
         public sealed override bool Equals(object obj) => this.Equals(obj as MapSchema);
     }
+
+    /// <summary>
+    /// Fixed schema: a name, its aliases and the size in bytes of every value. It uses the same
+    /// equality and hashing scheme as RecordSchema.
+    /// </summary>
+    [Serializable]
+    [CompilationMapping(SourceConstructFlags.RecordType)]
+    public sealed class FixedSchema : IEquatable<FixedSchema>, System.Collections.IStructuralEquatable
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        internal string FixedName;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        internal FSharpList<string> FixedAliases;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        internal int ByteSize;
+        [CompilationMapping(SourceConstructFlags.Field, 0)]
+        public string Name => FixedName;
+        [CompilationMapping(SourceConstructFlags.Field, 1)]
+        public FSharpList<string> Aliases => FixedAliases;
+        [CompilationMapping(SourceConstructFlags.Field, 2)]
+        public int Size => ByteSize;
+        /// <summary>
+        /// Aliases must not be null (pass an empty list) because hashing and equality call methods
+        /// on it.
+        /// </summary>
+        public FixedSchema(string name, FSharpList<string> aliases, int size)
+        {
+            this.FixedName = name;
+            this.FixedAliases = aliases;
+            this.ByteSize = size;
+        }
+        public int GetHashCode(System.Collections.IEqualityComparer comp)
+        {
+            if ((object) this == null) return 0;
+            else
+            {
+                int num = 0;
+                num = -1640531527 + this.ByteSize + (num << 6) + (num >> 2);
+                num = -1640531527 + this.FixedAliases.GetHashCode(comp) + (num << 6) + (num >> 2);
+                num = -1640531527 + (this.FixedName != null ? this.FixedName.GetHashCode() : 0) + (num << 6) + (num >> 2);
+                return num;
+            }
+        }
+        public sealed override int GetHashCode() => this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+        public bool Equals(object obj, System.Collections.IEqualityComparer comp)
+        {
+            if ((object) this == null) return (object) obj == null;
+            else if (obj is FixedSchema fixedSchema)
+            {
+                if (String.Equals(this.FixedName, fixedSchema.FixedName))
+                {
+                    FSharpList<string> x11 = this.FixedAliases;
+                    FSharpList<string> x21 = fixedSchema.FixedAliases;
+                    if (x11.Equals((object) x21, comp))
+                        return this.ByteSize == fixedSchema.ByteSize;
+                    else
+                        return false;
+                } else
+                    return false;
+            } else
+                return false;
+        }
+        public bool Equals(FixedSchema obj)
+        {
+            if ((object) this == null) return (object) obj == null;
+            else if ((object) obj == null) return false;
+            else
+            {
+                if (String.Equals(this.FixedName, obj.FixedName))
+                    return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpList<string>>(this.FixedAliases, obj.FixedAliases) && this.ByteSize == obj.ByteSize;
+                else
+                    return false;
+            }
+        }
+        public sealed override bool Equals(object obj) => this.Equals(obj as FixedSchema);
+    }
 }

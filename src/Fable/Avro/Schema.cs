@@ -24,6 +24,26 @@ namespace Fable.Avro {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     internal readonly int _tag;
     /// <summary>
+    /// One constant per kind, named as its case and valued as its tag, so callers can switch on
+    /// Tag and F# reflection can name the cases.
+    /// </summary>
+    public static class Tags {
+      public const int Null = 0;
+      public const int Boolean = 1;
+      public const int Int = 2;
+      public const int Long = 3;
+      public const int Float = 4;
+      public const int Double = 5;
+      public const int Bytes = 6;
+      public const int String = 7;
+      public const int Record = 8;
+      public const int Enum = 9;
+      public const int Array = 10;
+      public const int Map = 11;
+      public const int Union = 12;
+      public const int Fixed = 13;
+    }
+    /// <summary>
     /// The eight simple kinds carry no payload, so each is one shared instance. Every Null, Boolean
     /// and so on is the same object, and these kinds need no per-instance state.
     /// </summary>
