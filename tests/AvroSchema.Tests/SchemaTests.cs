@@ -14,15 +14,15 @@ public class SchemaTests
     static FSharpOption<Json> Str(string s) => FSharpOption<Json>.Some(Json.NewJString(s));
     static FSharpList<string> Aliases(params string[] names) => ListModule.OfArray(names);
 
-    // Field lists compare by reference (the code's own rule), so both builds share one list.
-    static readonly List<RecordField> Fields = new List<RecordField> {
+    // Each build gets its own field list, so equal records must compare their fields by content.
+    static List<RecordField> Fields() => new List<RecordField> {
         new RecordField("id", NoAliases, Schema.Long, FSharpOption<Json>.None),
         new RecordField("nick", NoAliases, Schema.NewUnion(new[] { Schema.Null, Schema.String }), Str("x")),
     };
 
     static Schema[] EveryKind() => new[] {
         Schema.Null, Schema.Boolean, Schema.Int, Schema.Long, Schema.Float, Schema.Double, Schema.Bytes, Schema.String,
-        Schema.NewRecord(new RecordSchema("User", Aliases("Person"), Fields)),
+        Schema.NewRecord(new RecordSchema("User", Aliases("Person"), Fields())),
         Schema.NewEnum(new EnumSchema("Suit", NoAliases, new[] { "Hearts", "Spades" }, Str("Hearts"))),
         Schema.NewArray(new ArraySchema(Schema.Int, Str("a"))),
         Schema.NewMap(new MapSchema(Schema.String, Str("m"))),
@@ -56,7 +56,8 @@ public class SchemaTests
             Assert.False(first[i].Equals("Int"));
         }
         var differentPayloads = new[] {
-            Schema.NewRecord(new RecordSchema("user", Aliases("Person"), Fields)),
+            Schema.NewRecord(new RecordSchema("user", Aliases("Person"), Fields())),
+            Schema.NewRecord(new RecordSchema("User", Aliases("Person"), Fields().Take(1).ToList())),
             Schema.NewEnum(new EnumSchema("Suit", NoAliases, new[] { "Hearts", "Spades" }, Str("Spades"))),
             Schema.NewEnum(new EnumSchema("Suit", NoAliases, new[] { "Hearts", "Spades" }, FSharpOption<Json>.Some(Json.JNull))),
             Schema.NewArray(new ArraySchema(Schema.Long, Str("a"))),

@@ -60,7 +60,7 @@ namespace Fable.Avro
                 // (num >> 2). With num = 4 before a step, 256 + 1 = 257 is added to C + h.
                 // Arithmetic is unchecked, so overflow wraps. Reordering the steps changes every
                 // hash value but not equality.
-                num = -1640531527 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<List<RecordField>>(comp, this.FieldList) + (num<< 6) + (num >> 2);
+                num = -1640531527 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<RecordField[]>(comp, this.FieldList?.ToArray()) + (num<< 6) + (num >> 2);
                 num = -1640531527 + this.AliasNames.GetHashCode(comp) + (num<< 6) + (num >> 2);
                 // The name uses string.GetHashCode rather than comp, so hash values need not match
                 // across processes and must not be stored.
@@ -89,7 +89,7 @@ namespace Fable.Avro
                     FSharpList<string> x11 = this.AliasNames;
                     FSharpList<string> x21 = recordSchema.AliasNames;
                     if (x11.Equals((object)x21, comp))
-                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<List<RecordField>>(comp, this.FieldList, recordSchema.FieldList);
+                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<RecordField[]>(comp, this.FieldList?.ToArray(), recordSchema.FieldList?.ToArray());
                     else
                         return false;
                 }
@@ -111,7 +111,7 @@ namespace Fable.Avro
             else
             {
                 if (String.Equals(this.SchemaName, obj.SchemaName))
-                    return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpList<string>>(this.AliasNames, obj.AliasNames) && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<List<RecordField>>(this.FieldList, obj.FieldList);
+                    return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpList<string>>(this.AliasNames, obj.AliasNames) && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<RecordField[]>(this.FieldList?.ToArray(), obj.FieldList?.ToArray());
                 else
                     return false;
             }
