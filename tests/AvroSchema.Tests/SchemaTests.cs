@@ -114,7 +114,7 @@ public class SchemaTests
     public void BuiltInRuleTurnsUriIntoStringAndBack()
     {
         var ruleLists = new[] { CustomRuleModule.buidInRules, SchemaEquality.DefaultOptions.CustomRules,
-                                a.i.Avro.JsonSerde.WriteOptions.CustomRules, a.i.Avro.JsonSerde.ReadOptions.CustomRules };
+                                App.JsonSerde.WriteOptions.CustomRules, App.JsonSerde.ReadOptions.CustomRules };
         foreach (var rules in ruleLists)
         {
             var rule = Assert.Single(rules);

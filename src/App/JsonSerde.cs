@@ -1,5 +1,5 @@
 using System.Diagnostics;
-namespace a.i.Avro
+namespace App
 {
   internal static class JsonSerde
   {
