@@ -14,20 +14,20 @@ namespace App {internal static class SchemaEquality{
 /// Each payload case hashes with its own seed (8 to 13), so equal payloads under different cases
 /// still tend to give different hashes. Cases without a payload return their tag.
 /// </summary>
-internal static int GetSchemaHashCode(IEqualityComparer comp, Fable.Avro.Schema @this, Unit unitVar){int Item5=(int)0;
+internal static int GetSchemaHashCode(IEqualityComparer comp, Fable.Avro.Schema @this, Unit unitVar){int num;
 switch(@this.Tag){
 case Fable.Avro.Schema.Tags.Record:
-{Fable.Avro.Schema.Record @this_1=(Fable.Avro.Schema.Record)@this;Item5=(int)8;Item5=(int)-1640531527+(@this_1.item.GetHashCode(comp)+((Item5<<(int)6)+(Item5>>(int)2)));return Item5;}
+{Fable.Avro.Schema.Record @this_1=(Fable.Avro.Schema.Record)@this;num=Fable.Avro.Schema.Tags.Record;num=-1640531527+(@this_1.item.GetHashCode(comp)+((num<<6)+(num>>2)));return num;}
 case Fable.Avro.Schema.Tags.Enum:
-{Fable.Avro.Schema.Enum @this_2=(Fable.Avro.Schema.Enum)@this;Item5=(int)9;Item5=(int)-1640531527+(@this_2.item.GetHashCode(comp)+((Item5<<(int)6)+(Item5>>(int)2)));return Item5;}
+{Fable.Avro.Schema.Enum @this_2=(Fable.Avro.Schema.Enum)@this;num=Fable.Avro.Schema.Tags.Enum;num=-1640531527+(@this_2.item.GetHashCode(comp)+((num<<6)+(num>>2)));return num;}
 case Fable.Avro.Schema.Tags.Array:
-{Fable.Avro.Schema.Array @this_3=(Fable.Avro.Schema.Array)@this;Item5=(int)10;Item5=(int)-1640531527+(@this_3.item.GetHashCode(comp)+((Item5<<(int)6)+(Item5>>(int)2)));return Item5;}
+{Fable.Avro.Schema.Array @this_3=(Fable.Avro.Schema.Array)@this;num=Fable.Avro.Schema.Tags.Array;num=-1640531527+(@this_3.item.GetHashCode(comp)+((num<<6)+(num>>2)));return num;}
 case Fable.Avro.Schema.Tags.Map:
-{Fable.Avro.Schema.Map @this_4=(Fable.Avro.Schema.Map)@this;Item5=(int)11;Item5=(int)-1640531527+(@this_4.item.GetHashCode(comp)+((Item5<<(int)6)+(Item5>>(int)2)));return Item5;}
+{Fable.Avro.Schema.Map @this_4=(Fable.Avro.Schema.Map)@this;num=Fable.Avro.Schema.Tags.Map;num=-1640531527+(@this_4.item.GetHashCode(comp)+((num<<6)+(num>>2)));return num;}
 case Fable.Avro.Schema.Tags.Union:
-{Fable.Avro.Schema.Union @this_5=(Fable.Avro.Schema.Union)@this;Item5=(int)12;Item5=(int)-1640531527+(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Fable.Avro.Schema[]>(comp, @this_5.item)+((Item5<<(int)6)+(Item5>>(int)2)));return Item5;}
+{Fable.Avro.Schema.Union @this_5=(Fable.Avro.Schema.Union)@this;num=Fable.Avro.Schema.Tags.Union;num=-1640531527+(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Fable.Avro.Schema[]>(comp, @this_5.item)+((num<<6)+(num>>2)));return num;}
 case Fable.Avro.Schema.Tags.Fixed:
-{Fable.Avro.Schema.Fixed @this_6=(Fable.Avro.Schema.Fixed)@this;Item5=(int)13;Item5=(int)-1640531527+(@this_6.item.GetHashCode(comp)+((Item5<<(int)6)+(Item5>>(int)2)));return Item5;}
+{Fable.Avro.Schema.Fixed @this_6=(Fable.Avro.Schema.Fixed)@this;num=Fable.Avro.Schema.Tags.Fixed;num=-1640531527+(@this_6.item.GetHashCode(comp)+((num<<6)+(num>>2)));return num;}
 default:
 return @this._tag;}
 }
@@ -37,17 +37,17 @@ return @this._tag;}
 /// </summary>
 internal static bool SchemaEqualsWithComparer(Fable.Avro.Schema @this, Fable.Avro.Schema that, IEqualityComparer comp, Unit unitVar){switch(@this.Tag){
 case Fable.Avro.Schema.Tags.Record:
-{Fable.Avro.Schema.Record @this_1=(Fable.Avro.Schema.Record)@this;Fable.Avro.Schema.Record that_1=(Fable.Avro.Schema.Record)that;Fable.Avro.RecordSchema item=@this_1.item;Fable.Avro.RecordSchema item_1=that_1.item;return item.Equals((object)item_1, comp);}
+{Fable.Avro.Schema.Record @this_1=(Fable.Avro.Schema.Record)@this;Fable.Avro.Schema.Record that_1=(Fable.Avro.Schema.Record)that;return @this_1.item.Equals(that_1.item, comp);}
 case Fable.Avro.Schema.Tags.Enum:
-{Fable.Avro.Schema.Enum @this_2=(Fable.Avro.Schema.Enum)@this;Fable.Avro.Schema.Enum that_2=(Fable.Avro.Schema.Enum)that;Fable.Avro.EnumSchema item_2=@this_2.item;Fable.Avro.EnumSchema item_3=that_2.item;return item_2.Equals((object)item_3, comp);}
+{Fable.Avro.Schema.Enum @this_2=(Fable.Avro.Schema.Enum)@this;Fable.Avro.Schema.Enum that_2=(Fable.Avro.Schema.Enum)that;return @this_2.item.Equals(that_2.item, comp);}
 case Fable.Avro.Schema.Tags.Array:
-{Fable.Avro.Schema.Array @this_3=(Fable.Avro.Schema.Array)@this;Fable.Avro.Schema.Array that_3=(Fable.Avro.Schema.Array)that;Fable.Avro.ArraySchema item_4=@this_3.item;Fable.Avro.ArraySchema item_5=that_3.item;return item_4.Equals((object)item_5, comp);}
+{Fable.Avro.Schema.Array @this_3=(Fable.Avro.Schema.Array)@this;Fable.Avro.Schema.Array that_3=(Fable.Avro.Schema.Array)that;return @this_3.item.Equals(that_3.item, comp);}
 case Fable.Avro.Schema.Tags.Map:
-{Fable.Avro.Schema.Map @this_4=(Fable.Avro.Schema.Map)@this;Fable.Avro.Schema.Map that_4=(Fable.Avro.Schema.Map)that;Fable.Avro.MapSchema item_6=@this_4.item;Fable.Avro.MapSchema item_7=that_4.item;return item_6.Equals((object)item_7, comp);}
+{Fable.Avro.Schema.Map @this_4=(Fable.Avro.Schema.Map)@this;Fable.Avro.Schema.Map that_4=(Fable.Avro.Schema.Map)that;return @this_4.item.Equals(that_4.item, comp);}
 case Fable.Avro.Schema.Tags.Union:
 {Fable.Avro.Schema.Union @this_5=(Fable.Avro.Schema.Union)@this;Fable.Avro.Schema.Union that_5=(Fable.Avro.Schema.Union)that;return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Fable.Avro.Schema[]>(comp, @this_5.item, that_5.item);}
 case Fable.Avro.Schema.Tags.Fixed:
-{Fable.Avro.Schema.Fixed @this_6=(Fable.Avro.Schema.Fixed)@this;Fable.Avro.Schema.Fixed that_6=(Fable.Avro.Schema.Fixed)that;Fable.Avro.FixedSchema item_8=@this_6.item;Fable.Avro.FixedSchema item_9=that_6.item;return item_8.Equals((object)item_9, comp);}
+{Fable.Avro.Schema.Fixed @this_6=(Fable.Avro.Schema.Fixed)@this;Fable.Avro.Schema.Fixed that_6=(Fable.Avro.Schema.Fixed)that;return @this_6.item.Equals(that_6.item, comp);}
 // Cases without a payload have no data to compare, and the tags are assumed to match already, so
 // they are equal.
 default:
@@ -57,7 +57,7 @@ return true;}
 /// A null argument gives false, and so do differing tags. Only same-case pairs reach the casts
 /// below, which is why those casts cannot fail.
 /// </summary>
-internal static bool SchemaEqualsStructural(Fable.Avro.Schema @this, Fable.Avro.Schema obj, Unit unitVar){if(((object)obj)!=(object)null){int item1=@this._tag;int item1_1=obj._tag;if(item1==item1_1){switch(@this.Tag){
+internal static bool SchemaEqualsStructural(Fable.Avro.Schema @this, Fable.Avro.Schema obj, Unit unitVar){if(obj!=null){if(@this._tag==obj._tag){switch(@this.Tag){
 case Fable.Avro.Schema.Tags.Record:
 {Fable.Avro.Schema.Record @this_1=(Fable.Avro.Schema.Record)@this;Fable.Avro.Schema.Record that=(Fable.Avro.Schema.Record)obj;return @this_1.item.Equals(that.item);}
 case Fable.Avro.Schema.Tags.Enum:
@@ -77,18 +77,18 @@ return true;}
 /// DefaultOptions is built from the built-in rules with an empty string and false.
 /// JsonListToStrings maps each Json through JsonToOptionalString.
 /// </summary>
-static SchemaEquality(){DefaultOptions=new SchemaOptions(CustomRuleModule.buidInRules, "", false);FSharpFunc<Json, FSharpOption<string>> clo1=new Fable.Avro.SchemaModule.JsonToOptionalString();JsonListToStrings=new Fable.Avro.SchemaModule.JsonStringsMapper(clo1);}}}
+static SchemaEquality(){DefaultOptions=new SchemaOptions(CustomRuleModule.buidInRules, "", false);JsonListToStrings=new Fable.Avro.SchemaModule.JsonStringsMapper(new Fable.Avro.SchemaModule.JsonToOptionalString());}}}
 namespace Fable.Avro {[CompilationMapping(SourceConstructFlags.Module)]public static class CustomRuleModule{[CompilationMapping(SourceConstructFlags.Value)]public static FSharpList<CustomRule> buidInRules{get{return App.BuiltInRules.Rules;}}
 /// <summary>
 /// Uses the object's own ToString, so a Uri round-trips through its string form. A null value
 /// throws NullReferenceException.
 /// </summary>
-[Serializable]internal sealed class ToStringConverter:FSharpFunc<object, object>{[DebuggerNonUserCode]internal ToStringConverter(){}public override object Invoke(object v){string r=v.ToString();return (object)r;}}
+[Serializable]internal sealed class ToStringConverter:FSharpFunc<object, object>{[DebuggerNonUserCode]internal ToStringConverter(){}public override object Invoke(object v){return v.ToString();}}
 /// <summary>
 /// A string that is not a valid absolute Uri makes the Uri constructor throw UriFormatException. A
 /// null value makes it throw ArgumentNullException.
 /// </summary>
-[Serializable]internal sealed class ToUriConverter:FSharpFunc<object, object>{[DebuggerNonUserCode]internal ToUriConverter(){}public override object Invoke(object v){Uri r=new Uri((string)v);return (object)r;}}
+[Serializable]internal sealed class ToUriConverter:FSharpFunc<object, object>{[DebuggerNonUserCode]internal ToUriConverter(){}public override object Invoke(object v){return new Uri((string)v);}}
 }}
 namespace App {internal static class BuiltInRules{
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]internal static readonly FSharpList<CustomRule> Rules;
