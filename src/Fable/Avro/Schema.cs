@@ -48,21 +48,21 @@ namespace Fable.Avro {
     /// and so on is the same object, and these kinds need no per-instance state.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    internal static readonly Schema _unique_Null = new Schema(0);
+    internal static readonly Schema _unique_Null = new Schema(Tags.Null);
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    internal static readonly Schema _unique_Boolean = new Schema(1);
+    internal static readonly Schema _unique_Boolean = new Schema(Tags.Boolean);
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    internal static readonly Schema _unique_Int = new Schema(2);
+    internal static readonly Schema _unique_Int = new Schema(Tags.Int);
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    internal static readonly Schema _unique_Long = new Schema(3);
+    internal static readonly Schema _unique_Long = new Schema(Tags.Long);
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    internal static readonly Schema _unique_Float = new Schema(4);
+    internal static readonly Schema _unique_Float = new Schema(Tags.Float);
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    internal static readonly Schema _unique_Double = new Schema(5);
+    internal static readonly Schema _unique_Double = new Schema(Tags.Double);
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    internal static readonly Schema _unique_Bytes = new Schema(6);
+    internal static readonly Schema _unique_Bytes = new Schema(Tags.Bytes);
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    internal static readonly Schema _unique_String = new Schema(7);
+    internal static readonly Schema _unique_String = new Schema(Tags.String);
     /// <summary>
     /// The constructor is internal, so outside code gets the simple kinds only from the static
     /// properties and the others only from the New factories, which keeps the tag and the concrete
@@ -78,56 +78,56 @@ namespace Fable.Avro {
   public static Schema Null { get { return _unique_Null; } }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
-  public bool IsNull {[DebuggerNonUserCode] get { return (this._tag == 0); } }
+  public bool IsNull {[DebuggerNonUserCode] get { return (this._tag == Tags.Null); } }
     [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
   public static Schema Boolean { get { return _unique_Boolean; } }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
-  public bool IsBoolean {[DebuggerNonUserCode] get { return (this._tag == 1); } }
+  public bool IsBoolean {[DebuggerNonUserCode] get { return (this._tag == Tags.Boolean); } }
     [CompilationMapping(SourceConstructFlags.UnionCase, 2)]
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
   public static Schema Int { get { return _unique_Int; } }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
-  public bool IsInt {[DebuggerNonUserCode] get { return (this._tag == 2); } }
+  public bool IsInt {[DebuggerNonUserCode] get { return (this._tag == Tags.Int); } }
     [CompilationMapping(SourceConstructFlags.UnionCase, 3)]
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
   public static Schema Long { get { return _unique_Long; } }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
-  public bool IsLong {[DebuggerNonUserCode] get { return (this._tag == 3); } }
+  public bool IsLong {[DebuggerNonUserCode] get { return (this._tag == Tags.Long); } }
     [CompilationMapping(SourceConstructFlags.UnionCase, 4)]
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
   public static Schema Float { get { return _unique_Float; } }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
-  public bool IsFloat {[DebuggerNonUserCode] get { return (this._tag == 4); } }
+  public bool IsFloat {[DebuggerNonUserCode] get { return (this._tag == Tags.Float); } }
     [CompilationMapping(SourceConstructFlags.UnionCase, 5)]
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
   public static Schema Double { get { return _unique_Double; } }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
-  public bool IsDouble {[DebuggerNonUserCode] get { return (this._tag == 5); } }
+  public bool IsDouble {[DebuggerNonUserCode] get { return (this._tag == Tags.Double); } }
     [CompilationMapping(SourceConstructFlags.UnionCase, 6)]
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
   public static Schema Bytes { get { return _unique_Bytes; } }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
-  public bool IsBytes {[DebuggerNonUserCode] get { return (this._tag == 6); } }
+  public bool IsBytes {[DebuggerNonUserCode] get { return (this._tag == Tags.Bytes); } }
     [CompilationMapping(SourceConstructFlags.UnionCase, 7)]
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
   public static Schema String { get { return _unique_String; } }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
-  public bool IsString {[DebuggerNonUserCode] get { return (this._tag == 7); } }
+  public bool IsString {[DebuggerNonUserCode] get { return (this._tag == Tags.String); } }
     /// <summary>
     /// The record passed in becomes the payload as it is. No check is made here for null.
     /// </summary>
@@ -135,22 +135,22 @@ namespace Fable.Avro {
     public static Schema NewRecord(RecordSchema item) { return new Schema.Record(item); }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
-  public bool IsRecord {[DebuggerNonUserCode] get { return (this._tag == 8); } }
+  public bool IsRecord {[DebuggerNonUserCode] get { return (this._tag == Tags.Record); } }
     [CompilationMapping(SourceConstructFlags.UnionCase, 9)]
     public static Schema NewEnum(EnumSchema item) { return new Schema.Enum(item); }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
-  public bool IsEnum {[DebuggerNonUserCode] get { return (this._tag == 9); } }
+  public bool IsEnum {[DebuggerNonUserCode] get { return (this._tag == Tags.Enum); } }
     [CompilationMapping(SourceConstructFlags.UnionCase, 10)]
     public static Schema NewArray(ArraySchema item) { return new Schema.Array(item); }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
-  public bool IsArray {[DebuggerNonUserCode] get { return (this._tag == 10); } }
+  public bool IsArray {[DebuggerNonUserCode] get { return (this._tag == Tags.Array); } }
     [CompilationMapping(SourceConstructFlags.UnionCase, 11)]
     public static Schema NewMap(MapSchema item) { return new Schema.Map(item); }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
-  public bool IsMap {[DebuggerNonUserCode] get { return (this._tag == 11); } }
+  public bool IsMap {[DebuggerNonUserCode] get { return (this._tag == Tags.Map); } }
     /// <summary>
     /// The array is kept as the same instance, not copied. Later changes to its elements show
     /// through Item and affect equality and hashing.
@@ -159,12 +159,12 @@ namespace Fable.Avro {
     public static Schema NewUnion(Schema[] item) { return new Schema.Union(item); }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
-  public bool IsUnion {[DebuggerNonUserCode] get { return (this._tag == 12); } }
+  public bool IsUnion {[DebuggerNonUserCode] get { return (this._tag == Tags.Union); } }
     [CompilationMapping(SourceConstructFlags.UnionCase, 13)]
     public static Schema NewFixed(FixedSchema item) { return new Schema.Fixed(item); }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   [DebuggerNonUserCode]
-  public bool IsFixed {[DebuggerNonUserCode] get { return (this._tag == 13); } }
+  public bool IsFixed {[DebuggerNonUserCode] get { return (this._tag == Tags.Fixed); } }
     /// <summary>
     /// Tag is public, so callers can switch on it. Renumbering the kinds changes what they see.
     /// </summary>
@@ -262,7 +262,7 @@ namespace Fable.Avro {
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       internal readonly RecordSchema item;
       [DebuggerNonUserCode]
-      internal Record(RecordSchema item) : base(8) {
+      internal Record(RecordSchema item) : base(Tags.Record) {
         this.item = item;
       }
       [CompilationMapping(SourceConstructFlags.Field, 8, 0)]
@@ -281,7 +281,7 @@ namespace Fable.Avro {
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       internal readonly EnumSchema item;
       [DebuggerNonUserCode]
-      internal Enum(EnumSchema item) : base(9) {
+      internal Enum(EnumSchema item) : base(Tags.Enum) {
         this.item = item;
       }
       [CompilationMapping(SourceConstructFlags.Field, 9, 0)]
@@ -300,7 +300,7 @@ namespace Fable.Avro {
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       internal readonly ArraySchema item;
       [DebuggerNonUserCode]
-      internal Array(ArraySchema item) : base(10) {
+      internal Array(ArraySchema item) : base(Tags.Array) {
         this.item = item;
       }
       [CompilationMapping(SourceConstructFlags.Field, 10, 0)]
@@ -319,7 +319,7 @@ namespace Fable.Avro {
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       internal readonly MapSchema item;
       [DebuggerNonUserCode]
-      internal Map(MapSchema item) : base(11) {
+      internal Map(MapSchema item) : base(Tags.Map) {
         this.item = item;
       }
       [CompilationMapping(SourceConstructFlags.Field, 11, 0)]
@@ -339,7 +339,7 @@ namespace Fable.Avro {
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       internal readonly Schema[] item;
       [DebuggerNonUserCode]
-      internal Union(Schema[] item) : base(12) {
+      internal Union(Schema[] item) : base(Tags.Union) {
         this.item = item;
       }
       [CompilationMapping(SourceConstructFlags.Field, 12, 0)]
@@ -358,7 +358,7 @@ namespace Fable.Avro {
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       internal readonly FixedSchema item;
       [DebuggerNonUserCode]
-      internal Fixed(FixedSchema item) : base(13) {
+      internal Fixed(FixedSchema item) : base(Tags.Fixed) {
         this.item = item;
       }
       [CompilationMapping(SourceConstructFlags.Field, 13, 0)]
