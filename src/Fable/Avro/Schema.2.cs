@@ -86,9 +86,7 @@ namespace Fable.Avro
                 // different names.
                 if (String.Equals(this.SchemaName, recordSchema.SchemaName))
                 {
-                    FSharpList<string> x11 = this.AliasNames;
-                    FSharpList<string> x21 = recordSchema.AliasNames;
-                    if (x11.Equals((object)x21, comp))
+                    if (this.AliasNames.Equals(recordSchema.AliasNames, comp))
                         return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<RecordField[]>(comp, this.FieldList?.ToArray(), recordSchema.FieldList?.ToArray());
                     else
                         return false;
@@ -187,13 +185,9 @@ namespace Fable.Avro
             {
                 if (String.Equals(this.FieldName, recordField.FieldName))
                 {
-                    FSharpList<string> x11 = this.FieldAliases;
-                    FSharpList<string> x21 = recordField.FieldAliases;
-                    if (x11.Equals((object) x21, comp))
+                    if (this.FieldAliases.Equals(recordField.FieldAliases, comp))
                     {
-                        Schema x12 = this.FieldType;
-                        Schema x22 = recordField.FieldType;
-                        if (x12.Equals((object)x22, comp))
+                        if (this.FieldType.Equals(recordField.FieldType, comp))
                             return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<Json>>(comp, this.DefaultValue, recordField.DefaultValue);
                         else
                             return false;
@@ -288,7 +282,7 @@ namespace Fable.Avro
                         int num1;
                         // This overload always uses F#'s generic comparer. The IComparer overload
                         // below uses the caller's comparer instead.
-                        num1 = this.EnumAliases.CompareTo((object)obj.EnumAliases, LanguagePrimitives.GenericComparer);
+                        num1 = this.EnumAliases.CompareTo(obj.EnumAliases, LanguagePrimitives.GenericComparer);
                         if (num1 < 0)
                             return num1;
                         else if (num1 > 0)
@@ -333,13 +327,13 @@ namespace Fable.Avro
         /// </summary>
         public int CompareTo(object obj, System.Collections.IComparer comp)
         {
-            EnumSchema recordSchema = (EnumSchema) obj;
+            EnumSchema enumSchema = (EnumSchema) obj;
             if ((object)this != null)
             {
-                if ((object) recordSchema != null)
+                if ((object) enumSchema != null)
                 {
                     int num;
-                    num = String.CompareOrdinal(this.EnumName, recordSchema.EnumName);
+                    num = String.CompareOrdinal(this.EnumName, enumSchema.EnumName);
                     if (num < 0)
                         return num;
                     else if (num > 0)
@@ -347,7 +341,7 @@ namespace Fable.Avro
                     else
                     {
                         int num1;
-                        num1 = this.EnumAliases.CompareTo((object)recordSchema.EnumAliases, comp);
+                        num1 = this.EnumAliases.CompareTo(enumSchema.EnumAliases, comp);
                         if (num1 < 0)
                             return num1;
                         else if (num1 > 0)
@@ -356,13 +350,13 @@ namespace Fable.Avro
                         {
                             int num2;
                             num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<string[]>(
-                                        comp, this.SymbolArray, recordSchema.SymbolArray);
+                                        comp, this.SymbolArray, enumSchema.SymbolArray);
                             if (num2 < 0)
                                 return num2;
                             else if (num2 > 0)
                                 return num2;
                             else
-                                return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<Json>>(comp, this.DefaultValue, recordSchema.DefaultValue);
+                                return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<Json>>(comp, this.DefaultValue, enumSchema.DefaultValue);
                         }
                     }
                 }
@@ -370,7 +364,7 @@ namespace Fable.Avro
                     return 1;
             }
             // Here this is null: a null sorts before any instance, and two nulls compare equal.
-            if ((object)recordSchema != null)
+            if ((object)enumSchema != null)
                 return -1;
             else
                 return 0;
@@ -394,17 +388,15 @@ namespace Fable.Avro
         public bool Equals(object obj, System.Collections.IEqualityComparer comp)
         {
             if ((object) this == null) return (object) obj == null;
-            else if (obj is EnumSchema recordSchema)
+            else if (obj is EnumSchema enumSchema)
             {
-                if (String.Equals(this.EnumName, recordSchema.EnumName))
+                if (String.Equals(this.EnumName, enumSchema.EnumName))
                 {
-                    FSharpList<string> x11 = this.EnumAliases;
-                    FSharpList<string> x21 = recordSchema.EnumAliases;
-                    if (x11.Equals((object) x21, comp))
+                    if (this.EnumAliases.Equals(enumSchema.EnumAliases, comp))
                     {
                         if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string[]>(comp,
-                                this.SymbolArray, recordSchema.SymbolArray))
-                            return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<Json>>(comp, this.DefaultValue, recordSchema.DefaultValue);
+                                this.SymbolArray, enumSchema.SymbolArray))
+                            return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<Json>>(comp, this.DefaultValue, enumSchema.DefaultValue);
                         else
                             return false;
                     } else
@@ -485,10 +477,8 @@ namespace Fable.Avro
             if ((object) this == null) return (object) obj == null;
             else if (obj is ArraySchema arraySchema)
             {
-                Schema x11 = this.ItemSchema;
-                Schema x21 = arraySchema.ItemSchema;
                 // The item schemas are compared with the caller's comparer before the defaults.
-                if (x11.Equals((object) x21, comp))
+                if (this.ItemSchema.Equals(arraySchema.ItemSchema, comp))
                     return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<Json>>(comp, this.DefaultValue, arraySchema.DefaultValue);
                 else
                     return false;
@@ -556,9 +546,7 @@ namespace Fable.Avro
             if ((object) this == null) return (object) obj == null;
             else if (obj is MapSchema mapSchema)
             {
-                var x11 = this.ValueSchema;
-                var x21 = mapSchema.ValueSchema;
-                if (x11.Equals((object)x21, comp))
+                if (this.ValueSchema.Equals(mapSchema.ValueSchema, comp))
                     return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<Json>>(comp, this.DefaultValue, mapSchema.DefaultValue);
                 else
                     return false;
@@ -631,9 +619,7 @@ namespace Fable.Avro
             {
                 if (String.Equals(this.FixedName, fixedSchema.FixedName))
                 {
-                    FSharpList<string> x11 = this.FixedAliases;
-                    FSharpList<string> x21 = fixedSchema.FixedAliases;
-                    if (x11.Equals((object) x21, comp))
+                    if (this.FixedAliases.Equals(fixedSchema.FixedAliases, comp))
                         return this.ByteSize == fixedSchema.ByteSize;
                     else
                         return false;
